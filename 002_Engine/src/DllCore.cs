@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using FuncManage;
 using System.Runtime.InteropServices;
 using Model;
-using FuncManage;
 
 namespace Engine
 {
