@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using Model;
+using Xunit;
+
+namespace Jcrx.Tests
+{
+    // LogInfo 的文件都是相对路径：每个测试在自己的临时工作目录里运行
+    public class LogInfoTests : IDisposable
+    {
+        readonly string home = Directory.GetCurrentDirectory();
+        readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+        public LogInfoTests()
+        {
+            Directory.CreateDirectory(dir);
+            Directory.SetCurrentDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.SetCurrentDirectory(home);
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void UserInfoIsRestoredOnlyWhenRemembered()
+        {
+            new LogInfo { remember = "1", username = "zhang", pwd = "123" }.SaveUserInfo();
+            var info = new LogInfo();
+            info.GetUserInfo();
+            Assert.Equal(new[] { "1", "zhang", "123" }, new[] { info.remember, info.username, info.pwd });
+
+            new LogInfo { remember = "0", username = "zhang", pwd = "123" }.SaveUserInfo();
+            info = new LogInfo();
+            info.GetUserInfo();
+            Assert.Equal(new[] { "0", "", "" }, new[] { info.remember, info.username, info.pwd });
+        }
+
+        [Fact]
+        public void MissingUserInfoIsCreatedEmpty()
+        {
+            var info = new LogInfo();
+            info.GetUserInfo();
+            Assert.Equal("0", info.remember);
+            Assert.Equal("0,,", File.ReadAllText("userinfo.dat"));
+        }
+
+        [Fact]
+        public void VersionFollowsTheAccountType()
+        {
+            var info = new LogInfo();
+            info.SaveVol(10000);
+            info.GetVol();
+            Assert.Equal("B", info.vol);
+            info.SaveVol(1);
+            info.GetVol();
+            Assert.Equal("A", info.vol);
+
+            new LogInfo { vol = "B" }.SaveVol();
+            info = new LogInfo();
+            Assert.Equal("[VERSION]", info.GetVol_Old());
+            Assert.Equal("B", info.vol);
+        }
+
+        [Fact]
+        public void VersionIsAWithoutTheFile()
+        {
+            var info = new LogInfo { vol = "B" };
+            info.GetVol();
+            Assert.Equal("A", info.vol);
+            info.vol = "B";
+            Assert.Equal("A", info.GetVol_Old());
+            Assert.False(File.Exists("version.ini"));
+        }
+
+        [Fact]
+        public void NetTypeIsSavedAndRead()
+        {
+            var info = new LogInfo();
+            info.GetNetType();
+            Assert.Equal(0, info.netType);
+            info.SaveNetType(2);
+            info = new LogInfo();
+            info.GetNetType();
+            Assert.Equal(2, info.netType);
+        }
+
+        [Fact]
+        public void VolNumberIsTheFirstLineOfVolIni()
+        {
+            Assert.Null(new LogInfo().GetVolNumber());
+            File.WriteAllText("vol.ini", "T0086\r\nrest\r\n");
+            Assert.Equal("T0086", new LogInfo().GetVolNumber());
+        }
+    }
+}
