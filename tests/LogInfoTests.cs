@@ -1,28 +1,11 @@
-using System;
 using System.IO;
 using Model;
 using Xunit;
 
 namespace Jcrx.Tests
 {
-    // LogInfo 的文件都是相对路径：每个测试在自己的临时工作目录里运行
-    public class LogInfoTests : IDisposable
+    public class LogInfoTests : WorkingDirectoryTests
     {
-        readonly string home = Directory.GetCurrentDirectory();
-        readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-
-        public LogInfoTests()
-        {
-            Directory.CreateDirectory(dir);
-            Directory.SetCurrentDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            Directory.SetCurrentDirectory(home);
-            Directory.Delete(dir, true);
-        }
-
         [Fact]
         public void UserInfoIsRestoredOnlyWhenRemembered()
         {

@@ -12,7 +12,7 @@ using Xunit;
 namespace Jcrx.Tests
 {
     // 需要显示器：在 xvfb-run 下运行
-    public class ProgramTests
+    public class ProgramTests : WorkingDirectoryTests
     {
         static void Click(main f, int x, int y)
         {
@@ -58,40 +58,30 @@ namespace Jcrx.Tests
         [Fact]
         public void MainLogsTheStartShowsTheWindowAndStopsNetThreadsOnClose()
         {
-            string home = Directory.GetCurrentDirectory(), dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            Directory.SetCurrentDirectory(dir);
-            try
-            {
-                var worker = new Thread(() => Thread.Sleep(Timeout.Infinite)) { IsBackground = true };
-                worker.Start();
-                Net.Threads.Add(worker);
-                var ui = new Thread(() => typeof(main).Assembly.EntryPoint.Invoke(null, null));
-                ui.SetApartmentState(ApartmentState.STA);
-                ui.Start();
+            var worker = new Thread(() => Thread.Sleep(Timeout.Infinite)) { IsBackground = true };
+            worker.Start();
+            Net.Threads.Add(worker);
+            var ui = new Thread(() => typeof(main).Assembly.EntryPoint.Invoke(null, null));
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
 
-                main f = null;
-                for (int i = 0; i < 200 && f == null; i++)
-                {
-                    Thread.Sleep(50);
-                    f = Application.OpenForms.OfType<main>().FirstOrDefault();
-                }
-                Assert.NotNull(f);
-                Assert.True(Zalsadex.WinFormUI.GMForm.isJcrx);
-                f.Invoke(new Action(f.Close));
-                Assert.True(ui.Join(10000));
-
-                Assert.False(Net.hisWork);
-                Assert.True(worker.Join(5000));
-                Assert.Empty(Net.Threads);
-                string log = File.ReadAllText("log.txt");
-                Assert.Contains(" Main Begin", log);
-                Assert.Contains(" NewHelper.NeedEnvironment=False", log);
-            }
-            finally
+            main f = null;
+            for (int i = 0; i < 200 && f == null; i++)
             {
-                Directory.SetCurrentDirectory(home);
+                Thread.Sleep(50);
+                f = Application.OpenForms.OfType<main>().FirstOrDefault();
             }
+            Assert.NotNull(f);
+            Assert.True(Zalsadex.WinFormUI.GMForm.isJcrx);
+            f.Invoke(new Action(f.Close));
+            Assert.True(ui.Join(10000));
+
+            Assert.False(Net.hisWork);
+            Assert.True(worker.Join(5000));
+            Assert.Empty(Net.Threads);
+            string log = File.ReadAllText("log.txt");
+            Assert.Contains(" Main Begin", log);
+            Assert.Contains(" NewHelper.NeedEnvironment=False", log);
         }
     }
 }
