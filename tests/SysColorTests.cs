@@ -11,6 +11,11 @@ namespace Jcrx.Tests
         [Fact]
         public void LoadSkinSwitchesColorsAndKeepsTheFirstFonts()
         {
+            // 浅色皮肤先加载：标题栏文字和六种字体都要有
+            SysColor.Fonts.Clear();
+            SysColor.LoadSkin(false);
+            Assert.Equal(Color.White, SysColor.Colors[C.标题栏文字]);
+
             SysColor.LoadSkin(true);
             Assert.Equal(ColorTranslator.FromHtml("#141414"), SysColor.Colors[C.背景]);
             Assert.Equal(ColorTranslator.FromHtml("#1e1e1e"), SysColor.Colors[C.标题栏背景]);

@@ -276,8 +276,7 @@ namespace Model
             dic.Add(ColorName.暖3, new Pen(ColorTranslator.FromHtml("#f7bd31")));
             dic.Add(ColorName.红色块1, new Pen(ColorTranslator.FromHtml("#c80000")));
             // Fonts are created only on the first skin load. Later skin switches keep the fonts
-            // from whichever skin ran first. If InitHj_White ran first, the 左侧菜单 and 键盘精灵 entries
-            // are never added.
+            // from whichever skin ran first; both skins build the same six.
             if (Fonts.Count == 0)
             {
                 try
@@ -373,8 +372,7 @@ namespace Model
         }
 
         /// <summary>
-        /// Loads the light skin. It follows the same steps as InitHj but uses different colours and
-        /// builds only four fonts.
+        /// Loads the light skin. It follows the same steps as InitHj but uses different colours.
         /// </summary>
         public static void InitHj_White(ref Dictionary<ColorName, Pen> dic)
         {
@@ -431,8 +429,8 @@ namespace Model
             dic.Add(ColorName.暖1, new Pen(ColorTranslator.FromHtml("#fabc15")));
             dic.Add(ColorName.暖3, new Pen(ColorTranslator.FromHtml("#f7bd31")));
             dic.Add(ColorName.红色块1, new Pen(ColorTranslator.FromHtml("#c80000")));
-            // Builds only four fonts. Once any skin has filled Fonts, this block is skipped, so
-            // the set never changes after the first load.
+            // Once any skin has filled Fonts, this block is skipped, so the set never changes after
+            // the first load.
             if (Fonts.Count == 0)
             {
                 try
@@ -441,6 +439,8 @@ namespace Model
                     Fonts.Add(FontName.普通文字, new Font(defaultFont, 14, GraphicsUnit.Pixel));
                     Fonts.Add(FontName.按钮文字, new Font(defaultFont, 14, GraphicsUnit.Pixel));
                     Fonts.Add(FontName.刻度字, new Font(defaultFont, 12, GraphicsUnit.Pixel));
+                    Fonts.Add(FontName.左侧菜单, new Font(defaultFont, 14, FontStyle.Regular, GraphicsUnit.Pixel, (byte)1));
+                    Fonts.Add(FontName.键盘精灵, new Font(defaultFont, 14, FontStyle.Bold, GraphicsUnit.Pixel));
                 }
                 catch
                 {
@@ -449,6 +449,8 @@ namespace Model
                     Fonts.Add(FontName.普通文字, new Font(defaultFont, 14, GraphicsUnit.Pixel));
                     Fonts.Add(FontName.按钮文字, new Font(defaultFont, 14, GraphicsUnit.Pixel));
                     Fonts.Add(FontName.刻度字, new Font(defaultFont, 12, GraphicsUnit.Pixel));
+                    Fonts.Add(FontName.左侧菜单, new Font(defaultFont, 14, FontStyle.Regular, GraphicsUnit.Pixel, (byte)1));
+                    Fonts.Add(FontName.键盘精灵, new Font(defaultFont, 14, FontStyle.Bold, GraphicsUnit.Pixel));
                 }
 
             }
@@ -467,6 +469,7 @@ namespace Model
             Colors.Add(ColorName.左侧按钮文字加亮, ColorTranslator.FromHtml("#FF0000"));
 
             //标题
+            Colors.Add(ColorName.标题栏文字, Color.White);
             Colors.Add(ColorName.标题栏文字加亮, Color.Yellow);
             Colors.Add(ColorName.标题栏文字高亮, Color.Blue);
             Colors.Add(ColorName.标题栏文字暗色, Color.White);
