@@ -9,10 +9,17 @@ namespace Jcrx.Tests
         [Fact]
         public void UserInfoIsRestoredOnlyWhenRemembered()
         {
-            new LogInfo { remember = "1", username = "zhang", pwd = "123" }.SaveUserInfo();
+            new LogInfo { remember = "1", username = "zhang", pwd = "mima123" }.SaveUserInfo();
+            Assert.DoesNotContain("mima123", File.ReadAllText("userinfo.dat"));
             var info = new LogInfo();
             info.GetUserInfo();
-            Assert.Equal(new[] { "1", "zhang", "123" }, new[] { info.remember, info.username, info.pwd });
+            Assert.Equal(new[] { "1", "zhang", "mima123" }, new[] { info.remember, info.username, info.pwd });
+
+            // 旧版明文密码：用户名照旧恢复，密码要重新输入
+            File.WriteAllText("userinfo.dat", "1,zhang,mima\r\n");
+            info = new LogInfo();
+            info.GetUserInfo();
+            Assert.Equal(new[] { "1", "zhang", "" }, new[] { info.remember, info.username, info.pwd });
 
             new LogInfo { remember = "0", username = "zhang", pwd = "123" }.SaveUserInfo();
             info = new LogInfo();
@@ -42,7 +49,7 @@ namespace Jcrx.Tests
 
             new LogInfo { vol = "B" }.SaveVol();
             info = new LogInfo();
-            Assert.Equal("[VERSION]", info.GetVol_Old());
+            Assert.Equal("B", info.GetVol_Old());
             Assert.Equal("B", info.vol);
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.IO;
+using System.Security.Cryptography;
 
 
 namespace Model
@@ -50,7 +51,10 @@ namespace Model
                 if (userInfo[0] == "1")
                 {
                     username = userInfo[1].Trim();
-                    this.pwd = userInfo[2].Trim();
+                    //密码以当前 Windows 用户的 DPAPI 加密保存；旧版明文或别的用户的密码不恢复
+                    try { this.pwd = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(userInfo[2].Trim()), null, DataProtectionScope.CurrentUser)); }
+                    catch (FormatException) { }
+                    catch (CryptographicException) { }
                 }
                 remember = userInfo[0];
             }
@@ -83,7 +87,7 @@ namespace Model
             }
             streamReader.Close();
             fileStream.Close();
-            return strinfo;
+            return vol;
         }
 
         public void GetVol()
@@ -203,7 +207,7 @@ namespace Model
             //保存初始化
             file_stream.SetLength(0);
             StreamWriter stream_writer = new StreamWriter(file_stream);
-            string userInfo_info_string = remember + "," + username + ',' + pwd;
+            string userInfo_info_string = remember + "," + username + ',' + Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(pwd), null, DataProtectionScope.CurrentUser));
             stream_writer.WriteLine(userInfo_info_string);
             stream_writer.Close();
             file_stream.Close();           
