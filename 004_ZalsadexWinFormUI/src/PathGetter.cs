@@ -310,16 +310,16 @@ namespace Zalsadex.WinFormUI{
       {
          tp=new PointF(this.location.X+left,this.location.Y+(this.size.Height-strSize.Height)/2);
          g.FillRectangle(new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)41]),new Rectangle(location,size));
-         if(Ico!=null)
-         g.DrawImage(Ico,new Point(2+location.X,location.Y+(this.size.Height-icoSize.Height)/2));
+         if(this.SelectIco!=null)
+         g.DrawImage(this.SelectIco,new Point(2+location.X,location.Y+(this.size.Height-this.SelectIco.Height)/2));
          g.DrawString(this.txt,this.tf,new SolidBrush(ColorTranslator.FromHtml("#c9a064")),tp);
       }
       else
       {
           tp=new PointF(this.location.X+left,this.location.Y+(this.size.Height-strSize.Height)/2);
          g.FillRectangle(new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)40]),new Rectangle(location,size));
-         if(this.SelectIco!=null)
-         g.DrawImage(this.SelectIco,new Point(2+location.X,location.Y+(this.size.Height-this.SelectIco.Height)/2));
+         if(Ico!=null)
+         g.DrawImage(Ico,new Point(2+location.X,location.Y+(this.size.Height-icoSize.Height)/2));
          g.DrawString(this.txt,this.tf,new SolidBrush(ColorTranslator.FromHtml("#c9a064")),tp);
       }
     }
