@@ -66,15 +66,17 @@ namespace Qianglong
         {
             base.OnPaint(e);
             Graphics g = e.Graphics;
-            g.FillRectangle(new SolidBrush(SysColor.Colors[SysColor.ColorName.标题栏背景]), 0, 0, this.ClientSize.Width, topHeight);
+            using (SolidBrush barBrush = new SolidBrush(SysColor.Colors[SysColor.ColorName.标题栏背景]))
+                g.FillRectangle(barBrush, 0, 0, this.ClientSize.Width, topHeight);
             sysButton.Draw(g);
             if (sysButton.IsSelect)
             {
                 var children = sysButton.GetChild().Values;
-                g.FillRectangle(new SolidBrush(SysColor.Colors[SysColor.ColorName.标题栏菜单背景]), 0, topHeight, menuWidth, topHeight * children.Count);
-                SolidBrush txtBrush = new SolidBrush(Color.White);
-                foreach (TopButton t in children)
-                    t.DrawChild(g, txtBrush, txtBrush, SysColor.Fonts[SysColor.FontName.普通文字]);
+                using (SolidBrush menuBrush = new SolidBrush(SysColor.Colors[SysColor.ColorName.标题栏菜单背景]))
+                    g.FillRectangle(menuBrush, 0, topHeight, menuWidth, topHeight * children.Count);
+                using (SolidBrush txtBrush = new SolidBrush(Color.White))
+                    foreach (TopButton t in children)
+                        t.DrawChild(g, txtBrush, txtBrush, SysColor.Fonts[SysColor.FontName.普通文字]);
             }
             bootInfo.Draw(g);
         }

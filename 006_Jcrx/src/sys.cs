@@ -10,7 +10,7 @@ namespace Qianglong
     {
         public static bool isJcrx = false;
         /// <summary>
-        /// true：深色皮肤（启动时先加载，它的字体含左侧菜单），false：浅色皮肤
+        /// true：深色皮肤（启动时加载），false：浅色皮肤
         /// </summary>
         public static bool skin = true;
 
