@@ -42,7 +42,7 @@ namespace Zalsadex.WinFormUI{
         private Rectangle bordRec=new Rectangle();
         public Rectangle statubarRec=new Rectangle();
         public List<String> info=new List<string>();
-        private Font txtFont=Model.SysColor.Fonts[(Model.SysColor.FontName)1];
+        private Font txtFont=Model.SysColor.Fonts[Model.SysColor.FontName.普通文字];
         public void setDate(DateTime dt){
            startTime=dt;
         }
@@ -105,8 +105,7 @@ namespace Zalsadex.WinFormUI{
         }
         public void Draw(Graphics g)
         {         
-          // The fill colour is looked up with the same constant 40 that sets the bar height.
-          g.FillRectangle(new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)hight]),statubarRec);
+          g.FillRectangle(new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.窗口边框]),statubarRec);
           this.updateIndexDisplay();
           // Only the first two indices are drawn, 300 px apart; the time sits 190 px from the
           // right edge.
@@ -115,8 +114,8 @@ namespace Zalsadex.WinFormUI{
           // The skin icon's x comes from the stored width, so SetParent must run before Draw or it
           // lands at x = -30.
           g.DrawImage(HelloCsharp.WinFormUI.Properties.Resources.skin ,new Point(size.Width - 30,statubarRec.Location.Y+10));
-          Font font =Model.SysColor.Fonts[(Model.SysColor.FontName)1];
-          g.DrawString(startTime.ToString(),font,new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)10]),new RectangleF(this.size.Width-190,statubarRec.Location.Y+10,200,20));
+          Font font =Model.SysColor.Fonts[Model.SysColor.FontName.普通文字];
+          g.DrawString(startTime.ToString(),font,new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.文字]),new RectangleF(this.size.Width-190,statubarRec.Location.Y+10,200,20));
          }
     }
     public class IndexDisplay{
@@ -125,14 +124,14 @@ namespace Zalsadex.WinFormUI{
           public float Vol;
           public float Last;
           public float Rate;
-          public Font font=Model.SysColor.Fonts[(Model.SysColor.FontName)1];
+          public Font font=Model.SysColor.Fonts[Model.SysColor.FontName.普通文字];
           public void Draw(Point location ,Graphics g){
             // An empty name draws nothing; a non-empty name must have at least two characters.
             if(this.name=="")return;
-            g.DrawString(name.Substring(0,2),font,new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)11]),location);
-            SolidBrush gky=new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)5]);
-            SolidBrush rky=new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)4]);
-            SolidBrush cky=new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)10]);
+            g.DrawString(name.Substring(0,2),font,new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.名称]),location);
+            SolidBrush riseBrush=new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.上涨字]);
+            SolidBrush fallBrush=new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.下跌字]);
+            SolidBrush flatBrush=new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.文字]);
             // Column offsets are relative to location, which the caller places.
             int CloseX=30;
             int CurX=105;
@@ -140,36 +139,36 @@ namespace Zalsadex.WinFormUI{
             int volX=210;
             // Volume is shown in units of 1e8 with the 亿 suffix, e.g. 250000000 shows as "2.50亿".
             float Vold=this.Vol/100000000;
-            // Rise, fall and flat each pick a brush (colours 5, 4 and 10). If Close or Last is
+            // Rise, fall and flat each pick a brush (上涨字, 下跌字 and 文字). If Close or Last is
             // NaN, no comparison holds and only the name is drawn.
             if(Close>Last){
-               g.DrawString(Close.ToString("0.00"),font,gky,new Point(location.X+CloseX,location.Y));
-               g.DrawString((Close-Last).ToString("0.00"),font,gky,new Point(location.X+CurX,location.Y));
+               g.DrawString(Close.ToString("0.00"),font,riseBrush,new Point(location.X+CloseX,location.Y));
+               g.DrawString((Close-Last).ToString("0.00"),font,riseBrush,new Point(location.X+CurX,location.Y));
                // The "0.00%" format multiplies by 100, so Close 3030 and Last 3000 give 0.01,
                // shown as "1.00%". A zero Last shows 0.00% instead of an infinite ratio.
                if(Last!=0) 
-               g.DrawString(((Close-Last)/Last).ToString("0.00%"),font,gky,new Point(location.X+rateX,location.Y));
+               g.DrawString(((Close-Last)/Last).ToString("0.00%"),font,riseBrush,new Point(location.X+rateX,location.Y));
                else 
-               g.DrawString((0).ToString("0.00%"),font,gky,new Point(location.X+rateX,location.Y));
-               g.DrawString((Vold).ToString("0.00")+"亿",font,gky,new Point(location.X+volX,location.Y));
+               g.DrawString((0).ToString("0.00%"),font,riseBrush,new Point(location.X+rateX,location.Y));
+               g.DrawString((Vold).ToString("0.00")+"亿",font,riseBrush,new Point(location.X+volX,location.Y));
                }
             if(Close<Last){
-               g.DrawString(Close.ToString("0.00"),font,rky,new Point(location.X+CloseX,location.Y));
-               g.DrawString((Close-Last).ToString("0.00"),font,rky,new Point(location.X+CurX,location.Y));
+               g.DrawString(Close.ToString("0.00"),font,fallBrush,new Point(location.X+CloseX,location.Y));
+               g.DrawString((Close-Last).ToString("0.00"),font,fallBrush,new Point(location.X+CurX,location.Y));
                if(Last!=0) 
-               g.DrawString(((Close-Last)/Last).ToString("0.00%"),font,rky,new Point(location.X+rateX,location.Y));
+               g.DrawString(((Close-Last)/Last).ToString("0.00%"),font,fallBrush,new Point(location.X+rateX,location.Y));
                else 
-               g.DrawString((0).ToString("0.00%"),font,rky,new Point(location.X+rateX,location.Y));
-               g.DrawString((Vold).ToString("0.00")+"亿",font,rky,new Point(location.X+volX,location.Y));
+               g.DrawString((0).ToString("0.00%"),font,fallBrush,new Point(location.X+rateX,location.Y));
+               g.DrawString((Vold).ToString("0.00")+"亿",font,fallBrush,new Point(location.X+volX,location.Y));
                }
             if(Close==Last){
-               g.DrawString(Close.ToString("0.00"),font,cky,new Point(location.X+CloseX,location.Y));
-               g.DrawString((Close-Last).ToString("0.00"),font,cky,new Point(location.X+CurX,location.Y));
+               g.DrawString(Close.ToString("0.00"),font,flatBrush,new Point(location.X+CloseX,location.Y));
+               g.DrawString((Close-Last).ToString("0.00"),font,flatBrush,new Point(location.X+CurX,location.Y));
                if(Last!=0) 
-               g.DrawString(((Close-Last)/Last).ToString("0.00%"),font,cky,new Point(location.X+rateX,location.Y));
+               g.DrawString(((Close-Last)/Last).ToString("0.00%"),font,flatBrush,new Point(location.X+rateX,location.Y));
               else 
-               g.DrawString((0).ToString("0.00%"),font,cky,new Point(location.X+rateX,location.Y));
-               g.DrawString(Vold.ToString("0.00")+"亿",font,cky,new Point(location.X+volX,location.Y));
+               g.DrawString((0).ToString("0.00%"),font,flatBrush,new Point(location.X+rateX,location.Y));
+               g.DrawString(Vold.ToString("0.00")+"亿",font,flatBrush,new Point(location.X+volX,location.Y));
              }
 
 
@@ -181,16 +180,16 @@ namespace Zalsadex.WinFormUI{
     public bool isHover= false;
     private Dictionary<BtCommand, TopButton> ChildButton = new Dictionary<BtCommand, TopButton>();
     public string txt="";
-    public Font txtFont=Model.SysColor.Fonts[(Model.SysColor.FontName)0];
+    public Font txtFont=Model.SysColor.Fonts[Model.SysColor.FontName.报价牌];
     public Image Ico =null;
     public Image SelectIco=null;
-    private Size dk;
-    private Point dl;
-    private Rectangle dm;
+    private Size _size;
+    private Point _location;
+    private Rectangle _rec;
     private bool isSelect =false;
     public BtCommand _Command = BtCommand.NULL;   
     public CommandType _Type=CommandType.ONE;
-    private Font tf=Model.SysColor.Fonts[(Model.SysColor.FontName)4];
+    private Font tf=Model.SysColor.Fonts[Model.SysColor.FontName.左侧菜单];
     public TopButton(UICommand _cmd)
     {
       this.txt=_cmd.DisplayName;
@@ -223,18 +222,18 @@ namespace Zalsadex.WinFormUI{
      }
     public Size size
     {
-      get { return this.dk; }
-      set { this.dk=value; }
+      get { return this._size; }
+      set { this._size=value; }
     }
     public Point location
     {
-      get { return this.dl; }
-      set { this.dl=value; }
+      get { return this._location; }
+      set { this._location=value; }
     }
      public Rectangle rec
     {
-      get { return this.dm; }
-      set { this.dm=value; }
+      get { return this._rec; }
+      set { this._rec=value; }
     }
     /// <summary>
     /// Hover state on children is always cleared, whatever state this button gets.
@@ -257,16 +256,12 @@ namespace Zalsadex.WinFormUI{
     public PointF GetTxtLoc(float width)
     {
       float top=(this.size.Height-this.txtFont.SizeInPoints)/2;
-      float left=this.txtFont.SizeInPoints*this.txt.Length;
-      if(this.size.Width>left)
-       left=this.size.Width-left;
       // Centres text of the given width horizontally, e.g. a 100 px button and 60 px text start 20
       // px in. Vertical placement uses the font's point size, not a pixel height.
       return new PointF(this.location.X+(this.size.Width-width)/2,top+this.location.Y);
     }
     public int DrawChild(Graphics g){
 
-      Font ft=Model.SysColor.Fonts[(Model.SysColor.FontName)1];
       float Width=  g.MeasureString(this.txt,this.txtFont).Width; 
       // The selected look is a black fill plus a 3 px orange strip along the bottom edge.
       if(isSelect)
@@ -280,18 +275,17 @@ namespace Zalsadex.WinFormUI{
     }
     public void DrawLeft(Graphics g){
       int left=5;
-      float Width=  g.MeasureString(this.txt,this.txtFont).Width; 
       SizeF strSize =g.MeasureString(txt,tf);
       PointF tp=new PointF(this.location.X+left,this.location.Y+(this.size.Height-strSize.Height)/2);
       if(isSelect)
       {
-          g.FillRectangle(new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)41]),new Rectangle(location,size));
-          g.DrawString(this.txt,this.tf,new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)43]),tp);
+          g.FillRectangle(new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.窗口背景]),new Rectangle(location,size));
+          g.DrawString(this.txt,this.tf,new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.左侧按钮文字加亮]),tp);
       }
       else
       {
-          g.FillRectangle(new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)40]),new Rectangle(location,size));
-          g.DrawString(this.txt,this.tf,new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)42]),tp);
+          g.FillRectangle(new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.窗口边框]),new Rectangle(location,size));
+          g.DrawString(this.txt,this.tf,new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.左侧按钮文字]),tp);
       }
 
     }
@@ -303,21 +297,18 @@ namespace Zalsadex.WinFormUI{
       // The text offset uses Ico's width in both states, including when SelectIco is the image
       // drawn.
       int  left=2+icoSize.Width+2;
-      float Width=  g.MeasureString(this.txt,this.txtFont).Width; 
       SizeF strSize =g.MeasureString(txt,tf);
       PointF tp=new PointF(this.location.X+left,this.location.Y+(this.size.Height-strSize.Height)/2);
       if(isSelect)
       {
-         tp=new PointF(this.location.X+left,this.location.Y+(this.size.Height-strSize.Height)/2);
-         g.FillRectangle(new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)41]),new Rectangle(location,size));
+         g.FillRectangle(new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.窗口背景]),new Rectangle(location,size));
          if(this.SelectIco!=null)
          g.DrawImage(this.SelectIco,new Point(2+location.X,location.Y+(this.size.Height-this.SelectIco.Height)/2));
          g.DrawString(this.txt,this.tf,new SolidBrush(ColorTranslator.FromHtml("#c9a064")),tp);
       }
       else
       {
-          tp=new PointF(this.location.X+left,this.location.Y+(this.size.Height-strSize.Height)/2);
-         g.FillRectangle(new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)40]),new Rectangle(location,size));
+         g.FillRectangle(new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.窗口边框]),new Rectangle(location,size));
          if(Ico!=null)
          g.DrawImage(Ico,new Point(2+location.X,location.Y+(this.size.Height-icoSize.Height)/2));
          g.DrawString(this.txt,this.tf,new SolidBrush(ColorTranslator.FromHtml("#c9a064")),tp);
@@ -332,13 +323,13 @@ namespace Zalsadex.WinFormUI{
       // is as wide as the text.
       if(isSelect)
       {
-         g.FillRectangle(new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)53]),new Rectangle(new Point(location.X,location.Y+size.Height+1),new Size((int)Width,3)));
-         g.DrawString(this.txt,this.txtFont,new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)37]),new Rectangle(txpoint,this.size));
+         g.FillRectangle(new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.透明背景]),new Rectangle(new Point(location.X,location.Y+size.Height+1),new Size((int)Width,3)));
+         g.DrawString(this.txt,this.txtFont,new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.标题栏文字加亮]),new Rectangle(txpoint,this.size));
       }
       else if(this.isHover)
       {
-          g.FillRectangle(new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)53]),this.GetRec());
-          g.DrawString(this.txt,this.txtFont,new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)37]),new Rectangle(txpoint,this.size));
+          g.FillRectangle(new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.透明背景]),this.GetRec());
+          g.DrawString(this.txt,this.txtFont,new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.标题栏文字加亮]),new Rectangle(txpoint,this.size));
       }
       else{
            g.DrawString(this.txt,this.txtFont,Brushes.White,new Rectangle(txpoint,this.size));
@@ -354,9 +345,9 @@ namespace Zalsadex.WinFormUI{
       if(isHover)
       {
             if(_Type==CommandType.ONE)
-            g.DrawString(this.txt,ft,new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)37]),new Rectangle(new Point(this.rec.X+15,(int)(this.rec.Y+(this.rec.Height-strSize.Height)/2)),new Size(this.rec.Width,this.rec.Height)));
+            g.DrawString(this.txt,ft,new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.标题栏文字加亮]),new Rectangle(new Point(this.rec.X+15,(int)(this.rec.Y+(this.rec.Height-strSize.Height)/2)),new Size(this.rec.Width,this.rec.Height)));
             if(_Type==CommandType.TWO)
-            g.DrawString(this.txt,ft,new SolidBrush(Model.SysColor.Colors[(Model.SysColor.ColorName)37]),new Rectangle(new Point(25,(int)(this.rec.Y+(this.rec.Height-strSize.Height)/2)),new Size(this.rec.Width,this.rec.Height)));
+            g.DrawString(this.txt,ft,new SolidBrush(Model.SysColor.Colors[Model.SysColor.ColorName.标题栏文字加亮]),new Rectangle(new Point(25,(int)(this.rec.Y+(this.rec.Height-strSize.Height)/2)),new Size(this.rec.Width,this.rec.Height)));
             
       }
       else
