@@ -219,15 +219,13 @@ namespace Model
         {
             // Scans the installed families for an exact name match. Without one, the loop never
             // changes the "宋体" default.
-            InstalledFontCollection fff = new InstalledFontCollection();
-            FontFamily[] ffs = fff.Families;
-            int fffffCount = ffs.Length;
+            FontFamily[] families = new InstalledFontCollection().Families;
             string defaultFont = "宋体";
-            for (int i = 0; i < fffffCount; i++)
+            for (int i = 0; i < families.Length; i++)
             {
-                if ("微软雅黑" == ffs[i].Name)
+                if ("微软雅黑" == families[i].Name)
                 {
-                    defaultFont = ffs[i].Name;
+                    defaultFont = families[i].Name;
                     break;
                 }
             }
@@ -378,15 +376,13 @@ namespace Model
         {
             // Same font-family scan as InitHj. The "宋体" default is kept when "微软雅黑" is not
             // installed.
-            InstalledFontCollection fff = new InstalledFontCollection();
-            FontFamily[] ffs = fff.Families;
-            int fffffCount = ffs.Length;
+            FontFamily[] families = new InstalledFontCollection().Families;
             string defaultFont = "宋体";
-            for (int i = 0; i < fffffCount; i++)
+            for (int i = 0; i < families.Length; i++)
             {
-                if ("微软雅黑" == ffs[i].Name)
+                if ("微软雅黑" == families[i].Name)
                 {
-                    defaultFont = ffs[i].Name;
+                    defaultFont = families[i].Name;
                     break;
                 }
             }
