@@ -19,11 +19,11 @@ namespace BelteLor.Sys.Date
         /// </summary>
         private static String GetName(TianGanTypes atg)
         {
-            String[] ss = new String[] { "甲", "乙", "丙", "丁", "戊",
+            String[] names = new String[] { "甲", "乙", "丙", "丁", "戊",
 				"己", "庚", "辛", "壬", "癸" };
             // Stem values run 1 to 10, so subtracting one maps Jia to index 0 and Gui to index 9;
             // a value outside 1..10 throws.
-            return ss[((int)atg) - 1];
+            return names[((int)atg) - 1];
         }
 
         #endregion

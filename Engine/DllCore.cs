@@ -16,7 +16,7 @@ namespace Engine
         /// No CallingConvention is given, so the default Winapi (stdcall on x86) is assumed; the
         /// native export must match or the stack is corrupted.
         /// </summary>
-        [global::System.Runtime.InteropServices.DllImport("Chouma.dll", EntryPoint = "ComputChouMa")]
+        [DllImport("Chouma.dll", EntryPoint = "ComputChouMa")]
         public static extern void ComputChouMa(IntPtr high, IntPtr low, IntPtr vol, IntPtr Cost, int percent, int len);
 
         [DllImport("Chouma.dll", EntryPoint = "llv_s")]

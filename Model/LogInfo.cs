@@ -65,7 +65,6 @@ namespace Model
         public string GetVol_Old()
         {
 
-            string strinfo = "";
             if (!File.Exists("version.ini"))
             {
 
@@ -75,7 +74,6 @@ namespace Model
             FileStream fileStream = File.Open("version.ini", FileMode.OpenOrCreate);
             StreamReader streamReader = new StreamReader(fileStream);
             string line = streamReader.ReadLine();
-            strinfo = line;
             if (line == "[VERSION]")
             {
                 string line2 = streamReader.ReadLine();
